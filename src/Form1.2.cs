@@ -1,0 +1,748 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+namespace WindowsApplication1
+{
+	public partial class Form1 : System.Windows.Forms.Form
+	{
+		/// <summary>
+		/// The handlers are kept in d rather than in a compiler-generated field, so adding and
+		/// removing subscribers only changes that delegate.
+		/// </summary>
+		public event TabControlCancelEventHandler Selecting
+		{
+			add
+			{
+				d += value;
+			}
+			remove
+			{
+				d -= value;
+			}
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		private void mnuPrtPuzz_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				if(picBox1.Image != null)
+				{
+					// Printing checks the mode string; when it holds neither puzzle name, nothing
+					// is printed and no message appears.
+					if(wsORc == "Word Search")
+					{
+						if(butUpdate.Enabled)
+						{
+							// When the button offers "No Answers", its handler is called first so
+							// the puzzle is regenerated before printing, and the printed page
+							// matches what that button produces.
+							if(butUpdate.Text== "No Answers")
+							{
+								this.butUpdate_Click(sender, e);
+							}
+							// Print runs only when the printer dialog returns OK; cancelling sends
+							// nothing to the printer.
+							if(prtDialog.ShowDialog()== DialogResult.OK)
+							{
+								printDocument1.Print();
+							}
+						}
+						else
+						{
+							MessageBox.Show("Please Create A Puzzle First Before Printing.","No Puzzle To Print");
+						}
+					}
+					else if( wsORc == "Crossword")
+					{
+						if(butUpdate2.Enabled)
+						{
+							if(butUpdate2.Text == "No Answers")
+							{
+								this.button10_Click(sender, e);
+							}
+							if(prtDialog.ShowDialog()== DialogResult.OK)
+							{
+								printDocument1.Print();
+							}
+						}
+						else
+						{
+							MessageBox.Show("Please Create A Puzzle First Before Printing.","No Puzzle To Print");
+						}
+					}
+										
+				}
+				else
+				{
+					MessageBox.Show("Please create your puzzle first before printing.  Currently there is no puzzle to print.","No puzzle to print");
+				}
+			
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an error printing.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		/// <summary>
+		/// Each print job is one page: the puzzle image is drawn unscaled at the top-left corner,
+		/// so a bitmap larger than the printable area gets cut off instead of shrunk.
+		/// </summary>
+		private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+		{
+			try
+			{
+				switch(wsORc)
+				{
+					case "Crossword":
+						// The page is drawn again by c.draw() rather than taken from
+						// picBox1.Image, so it reflects the current settings of the puzzle object.
+						e.Graphics.DrawImageUnscaled(c.draw(),0,0);	
+						e.HasMorePages = false;
+						break;
+					case "Word Search":
+						e.Graphics.DrawImageUnscaled(w.draw(),0,0);	
+						e.HasMorePages = false;
+						break;
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void mnuClipboard_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				if(picBox1.Image!=null)
+				{
+					Clipboard.SetImage(picBox1.Image);
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void tabCross_Click(object sender, System.EventArgs e)
+		{
+			wsORc = "Crossword";
+		}
+
+		private void tabCrossword_Selecting(object sender, System.Windows.Forms.TabControlCancelEventArgs e)
+		{
+			try
+			{
+				// Index 1 is entered while still in crossword mode, or index 0 while in
+				// word-search mode, so the tab being left holds the live puzzle; only then is the
+				// user asked to confirm, and answering No sets Cancel so the current tab and its
+				// work stay.
+				if((tabCrossword.SelectedIndex == 1 && wsORc =="Crossword") || (tabCrossword.SelectedIndex == 0 && wsORc == "Word Search"))
+				{
+					if(MessageBox.Show("You are about to change to a different type of puzzle.  All unsaved work will be lost.  Continue?","Change Puzzle?",MessageBoxButtons.YesNo)== DialogResult.No)
+					{
+						e.Cancel = true;
+					}
+					else
+					{
+						// The old puzzle is cleared here, before the tab actually changes, so the
+						// new mode never starts with the other puzzle's items.
+						clearitems();
+					}
+				}
+
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void tabCrossword_Changed(object sender, System.EventArgs e)
+		{
+			try
+			{
+				string oldtype = wsORc;
+				// Only the first two tabs are puzzle types; later tabs leave the mode unchanged,
+				// so the current puzzle keeps being drawn while they are shown.
+				if(tabCrossword.SelectedIndex < 2)
+				{
+					// The mode comes from the tab caption, so the captions must read exactly
+					// "Crossword" and "Word Search" to match every string test in this form.
+					wsORc = tabCrossword.SelectedTab.Text;
+					// Colours are reset only on a real change of type, so reselecting the same tab
+					// keeps a background the user picked.
+					if(oldtype != wsORc)
+					{
+						if(wsORc == "Crossword")
+						{
+							pictureBox2.BackColor = System.Drawing.Color.LightGray;
+							backcolor =System.Drawing.Color.LightGray;
+						}
+						if(wsORc == "Word Search")
+						{
+							pictureBox2.BackColor = System.Drawing.Color.White;
+							backcolor = System.Drawing.Color.White;
+						}
+					}
+				}
+			}	
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void button6_Click_1(object sender, System.EventArgs e)
+		{
+			try
+			{
+				if(! panel1.Visible)
+				{
+					button6.Text = "Header<<";
+					panel1.Visible = true;
+				}
+				else
+				{
+					button6.Text = "Header>>";
+					panel1.Visible = false;
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void button9_Click_2(object sender, System.EventArgs e)
+		{
+			try
+			{
+				if(!panel1.Visible)
+				{
+					button9.Text = "Header<<";
+					panel1.Visible = true;
+				}
+				else
+				{
+					button9.Text = "Header>>";
+					panel1.Visible = false;
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void groupBox7_Enter(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void aboutToolStripMenuItem_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				frmAbout abt = new frmAbout(this);
+				abt.ShowDialog();
+				
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void inToolStripMenuItem_Click(object sender, System.EventArgs e)
+		{
+		}
+
+		private void outToolStripMenuItem_Click(object sender, System.EventArgs e)
+		{
+		}
+
+		private void chkCKey_CheckedChanged(object sender, System.EventArgs e)
+		{
+			try
+			{
+				wordsbelow = chkCKey.Checked;
+				// The setting is stored on the form even when there is no crossword yet, so a
+				// puzzle created later can be given the current value.
+				if (wsORc == "Crossword")
+				{
+					if(c != null)
+					{
+						c.wordsbelow = wordsbelow;
+						picBox1.Image = c.draw();
+					}
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void picGridBack_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				colorDialog1.Color = GridBack;
+				if(colorDialog1.ShowDialog()== DialogResult.OK)
+				{
+					GridBack = colorDialog1.Color;
+					picGridBack.BackColor =GridBack;
+					if (wsORc == "Crossword")
+					{
+						if(c != null)
+						{
+							c.GridBack = GridBack;
+							picBox1.Image = c.draw();
+						}
+					}
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void picGridBorder_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				colorDialog1.Color = GridBorder;
+				if(colorDialog1.ShowDialog()== DialogResult.OK)
+				{
+					GridBorder = colorDialog1.Color;
+					picGridBorder.BackColor =GridBorder;
+					if (wsORc == "Crossword")
+					{
+						if(c != null)
+						{
+							c.GridBorder = GridBorder;
+							picBox1.Image = c.draw();
+						}
+					}
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void button10_Click_1(object sender, System.EventArgs e)
+		{
+			try
+			{
+				fontDialog1.Font = cwdAns;
+				fontDialog1.Color = cwdAnsColor;
+				if(fontDialog1.ShowDialog()== DialogResult.OK)
+				{
+					cwdAns = fontDialog1.Font;
+					cwdAnsColor = fontDialog1.Color;
+					// This block does nothing, so in word-search mode a new answer font is only
+					// stored on the form.
+					if (wsORc == "Word Search")
+					{
+						if(w != null)
+						{
+						}
+					}
+					if (wsORc == "Crossword")
+					{
+						if(c != null)
+						{
+							c.cwdAns = cwdAns;
+							c.cwdAnsColor = cwdAnsColor;
+							picBox1.Image = c.draw();
+						}
+					}
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void butFontCrossAns_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				fontDialog1.Font = cwdNumber;
+				fontDialog1.Color = cwdNumberColor;
+				if(fontDialog1.ShowDialog()== DialogResult.OK)
+				{
+					cwdNumber = fontDialog1.Font;
+					cwdNumberColor = fontDialog1.Color;
+					if (wsORc == "Crossword")
+					{
+						if(c != null)
+						{
+							c.cwdNumber = cwdNumber;
+							c.cwdNumberColor = cwdNumberColor;
+							picBox1.Image = c.draw();
+						}
+					}
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		
+		}
+
+		private void butCrossKeyHead_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				fontDialog1.Font = cwdAnsHed;
+				fontDialog1.Color = cwdAnsHedColor;
+				if(fontDialog1.ShowDialog()== DialogResult.OK)
+				{
+					cwdAnsHed = fontDialog1.Font;
+					cwdAnsHedColor = fontDialog1.Color;
+					if (wsORc == "Crossword")
+					{
+						if(c != null)
+						{
+							c.cwdAnsHed = cwdAnsHed;
+							c.cwdAnsHedColor = cwdAnsHedColor;
+							picBox1.Image = c.draw();
+						}
+					}
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void numpuzzbord_ValueChanged(object sender, System.EventArgs e)
+		{
+			try
+			{
+				// The NumericUpDown value is decimal; the cast drops any fraction, which is
+				// harmless when the control has no decimal places.
+				puzzbord = (int)numpuzzbord.Value;
+				if(wsORc == "Word Search")
+				{
+					if(w != null)
+					{
+						w.puzzbord = puzzbord;
+						picBox1.Image = w.draw();
+					}
+				}
+				if(wsORc == "Crossword")
+				{
+					if(c != null)
+					{
+						c.puzzbord = puzzbord;
+						picBox1.Image = c.draw();
+					}
+				}
+                
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void numcrossbord_ValueChanged(object sender, System.EventArgs e)
+		{
+			try
+			{
+				crossbord = (int)numcrossbord.Value;
+				if(wsORc == "Crossword")
+				{
+					if(c != null)
+					{
+						c.crossbord = crossbord;
+						picBox1.Image = c.draw();
+					}
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void Form1_Resize(object sender, System.EventArgs e)
+		{
+			try
+			{
+				// The puzzle button is centred only while half of panel2 is wider than it; in a
+				// narrower window it keeps its last position, and the answer button always sits 2
+				// pixels to its right.
+				if(panel2.Width / 2 >radpuzzle.Width) 
+				{
+					radpuzzle.Left = panel2.Left + panel2.Width/2 - radpuzzle.Width;
+				}
+				radanswer.Left = radpuzzle.Right + 2;
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void picBox1_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			try
+			{
+				// The 70 threshold lets only a full wheel notch act (a standard notch reports a
+				// Delta of 120), so smaller high-resolution scroll steps are ignored.
+				if(e.Delta >70)
+				{
+					//this is forward- zoom in
+					tsZoomin_Click(sender, e);
+				}
+				else if (e.Delta < -70)
+				{
+					//this is other way - zoom out
+					tsZoomout_Click(sender, e);
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void picBox1_MouseHover(object sender, System.EventArgs e)
+		{
+			// Focus is taken on hover because a PictureBox only gets MouseWheel events while it
+			// has focus.
+			picBox1.Focus();
+		}
+
+		private void butClueFont_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				fontDialog1.Font = keyfont;
+				fontDialog1.Color = keycolor;
+				if(fontDialog1.ShowDialog()== DialogResult.OK)
+				{
+					keyfont = fontDialog1.Font;
+					keycolor = fontDialog1.Color;
+					if (wsORc == "Crossword")
+					{
+						if(c != null)
+						{
+							c.Keyfont = keyfont;
+							c.keycolor = keycolor;
+							picBox1.Image = c.draw();
+						}
+					}
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void mnuPrtPrev_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				if(picBox1.Image != null)
+				{
+					printPreviewDialog1.Document = printDocument1;
+					printPreviewDialog1.ShowDialog();
+				}
+				else
+				{
+					MessageBox.Show("There is no puzzle to preview.  Please create your puzzle and try again.","Puzzle not created");
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void mnuPrint_Click(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		/// <summary>
+		/// CheckedChanged fires both on the button being cleared and on the one being set; the
+		/// Checked test makes each switch regenerate the puzzle only once.
+		/// </summary>
+		private void radpuzzle_CheckedChanged(object sender, System.EventArgs e)
+		{
+			try
+			{
+				if(radpuzzle.Checked==true)
+				{
+					switch(wsORc)
+					{
+						case "Word Search":
+							butUpdate_Click(sender,e);
+							break;
+						case "Crossword":
+							button10_Click(sender,e);
+							break;
+					}
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void radanswer_CheckedChanged(object sender, System.EventArgs e)
+		{
+			try
+			{
+				if(radanswer.Checked== true)
+				{
+					switch(wsORc)
+					{
+						case "Word Search":
+							butUpdate_Click(sender,e);
+							break;
+						case "Crossword":
+							button10_Click(sender,e);
+							break;
+					}
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void puzzleToolStripMenuItem_Click(object sender, System.EventArgs e)
+		{
+			// Setting Checked raises CheckedChanged, so choosing this menu item redraws the puzzle
+			// through the same path as clicking the radio button.
+			radpuzzle.Checked = true;
+		}
+
+		private void answerKeyToolStripMenuItem_Click_1(object sender, System.EventArgs e)
+		{
+			radanswer.Checked = true;
+		}
+
+		private void toolNew_Click(object sender, System.EventArgs e)
+		{
+			this.mnuNew_Click(sender, e);
+		}
+
+		private void toolOpen_Click(object sender, System.EventArgs e)
+		{
+			this.mnuOpen_Click(sender, e);
+		}
+
+		private void toolSave_Click(object sender, System.EventArgs e)
+		{
+			this.mnuSaveWS_Click(sender, e);
+		}
+
+		private void toolPrint_Click(object sender, System.EventArgs e)
+		{
+			this.mnuPrtPuzz_Click(sender, e);
+		}
+
+		private void toolCopy_Click(object sender, System.EventArgs e)
+		{
+			this.mnuClipboard_Click(sender, e);
+		}
+
+		private void toolHelp_Click(object sender, System.EventArgs e)
+		{
+			this.helpToolStripMenuItem1_Click(sender, e);
+		}
+
+		private void helpToolStripMenuItem1_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				Help.ShowHelp(this,"CROSSWORD PUBLISHER DELUXE.HLP");
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void mnuReg_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				Form4 f = new Form4();
+				f.ShowDialog();
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void chkAutoSize_CheckedChanged(object sender, System.EventArgs e)
+		{
+			try
+			{
+				// The Indeterminate state is left unhandled, so in that state AutoSize stays as it
+				// was.
+				switch(chkAutoSize.CheckState)
+				{
+					case CheckState.Checked:
+						AutoSize = true;
+						break;
+					case CheckState.Unchecked:
+						AutoSize = false;
+						break;
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void listView1_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if(listView1.SelectedIndices.Count >0)
+			{
+				// The selected row index is used as the index into words, so the list view rows
+				// must stay in the same order as that collection.
+				txtAnswer.Text = words[listView1.SelectedIndices[0]].word;
+				txtclue.Text = words[listView1.SelectedIndices[0]].clue;
+			}
+		}
+
+	}
+}
