@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Microsoft.Win32;
 namespace WindowsApplication1
 {
 	public partial class Form1 : System.Windows.Forms.Form
@@ -742,6 +743,411 @@ namespace WindowsApplication1
 				txtAnswer.Text = words[listView1.SelectedIndices[0]].word;
 				txtclue.Text = words[listView1.SelectedIndices[0]].clue;
 			}
+		}
+
+		[STAThread]
+		static void Main()
+		{
+			Application.Run(new Form1());
+		}
+
+		private void butAddClueCross_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				// The same length rule as butadd_Click: an answer is refused only when it is
+				// longer than both sides.
+				if(txtAnswer.Text.Length>this.maxrows && txtAnswer.Text.Length>this.maxcols)
+				{
+					MessageBox.Show("The word you entered is too long.  Either shorten the word, or increase the size of the puzzle.","Word Too Long");
+				}
+				else if(txtAnswer.Text.Trim()!="")
+				{
+					this.addclue2(txtAnswer.Text,txtclue.Text);
+					txtAnswer.Text = null;
+					txtclue.Text = null;
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void button11_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				if(this.words.Length>0)
+				{
+					int x =0;
+					for (x=0;x<words.Length;x++)
+					{
+						if(words[x].word.Length>maxrows && words[x].word.Length>maxcols)
+						{
+							MessageBox.Show("One or more words are too long to fit into the current puzzle size.","Words too long");
+							return;
+						}
+					}
+					this.zoomlevel = 10;
+					lblzoom.Text = "100%";
+					c = new Crossword(this.words, maxrows, maxcols);
+					c.gridsize = this.gridsize;
+					c.wordsbelow = this.wordsbelow;
+					c.GridBack = this.GridBack;
+					c.GridBorder = this.GridBorder;
+					c.cwdAns = this.cwdAns;
+					c.cwdAnsColor = this.cwdAnsColor;
+					c.cwdNumber = this.cwdNumber;
+					c.cwdNumberColor = this.cwdNumberColor;
+					c.cwdAnsHed = this.cwdAnsHed;
+					c.cwdAnsHedColor = this.cwdAnsHedColor;
+					c.puzzbord = this.puzzbord;
+					c.crossbord = this.crossbord;
+					c.Keyfont = this.keyfont;
+					c.keycolor = this.keycolor;
+					c.answerkey = this.answerkey;
+					c.backcolor = this.backcolor;
+					c.header = this.header;
+					c.headerfont = this.headerfont;
+					c.headcolor = this.headcolor;
+					c.AutoSize = this.AutoSize;
+					if(c.puzzleok == true)
+					{
+						Bitmap t = c.draw();
+						this.radanswer.Enabled = true;
+						picBox1.Visible = true;
+						if(updDraw==false)
+						{
+							picBox1.Height = t.Height;
+							picBox1.Width = t.Width;
+							picBox1.Image = t;
+						}
+						butUpdate2.Enabled = true;
+					}
+					else
+					{
+						MessageBox.Show("The words could not all be joined into the crossword.  Please change or remove a word and try again.");
+					}
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void butUpdate_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				if(w != null && showanswers(sender, butUpdate))
+				{
+					w.answerkey = radanswer.Checked;
+					picBox1.Image = w.draw();
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void button10_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				if(c != null && showanswers(sender, butUpdate2))
+				{
+					c.answerkey = radanswer.Checked;
+					picBox1.Image = c.draw();
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		/// <summary>
+		/// Called from a radio button, names the other view on the answers button and returns
+		/// true, so the caller redraws; called from anything else, checks the other radio button,
+		/// whose handler then redraws.
+		/// </summary>
+		private bool showanswers(object sender, Button answers)
+		{
+			if(sender == radpuzzle || sender == radanswer)
+			{
+				if(radanswer.Checked)
+					answers.Text = "No Answers";
+				else
+					answers.Text = "Show Answers";
+				return true;
+			}
+			if(radanswer.Checked)
+				radpuzzle.Checked = true;
+			else
+				radanswer.Checked = true;
+			return false;
+		}
+
+		private void numRows_ValueChanged(object sender, System.EventArgs e)
+		{
+			try
+			{
+				maxrows = (int)numRows.Value;
+				maxcols = (int)numCols.Value;
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void numTH_ValueChanged(object sender, System.EventArgs e)
+		{
+			try
+			{
+				spaceTH = (int)numTH.Value;
+				spaceHT = (int)numHP.Value;
+				spaceTK = (int)numPK.Value;
+				spaceTI = (int)numIK.Value;
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void comboBox2_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			try
+			{
+				keyalign = comboBox2.Text;
+				talign = comboBox3.Text;
+				halign = comboBox4.Text;
+				Tbalign = comboPuzzAlign.Text;
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void rtxtheader_TextChanged(object sender, System.EventArgs e)
+		{
+			header = rtxtheader.Text;
+		}
+
+		/// <summary>
+		/// pictureBox2 is the background colour's swatch and pictureBox4 the border colour's.
+		/// </summary>
+		private void pictureBox2_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				PictureBox swatch = (PictureBox)sender;
+				colorDialog1.Color = swatch.BackColor;
+				if(colorDialog1.ShowDialog()== DialogResult.OK)
+				{
+					swatch.BackColor = colorDialog1.Color;
+					if(swatch == pictureBox2)
+						backcolor = colorDialog1.Color;
+					else
+						bordercolor = colorDialog1.Color;
+					if(wsORc == "Word Search" && w != null)
+					{
+						w.backcolor = backcolor;
+						w.bordercolor = bordercolor;
+						picBox1.Image = w.draw();
+					}
+					if(wsORc == "Crossword" && c != null)
+					{
+						c.backcolor = backcolor;
+						picBox1.Image = c.draw();
+					}
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		/// <summary>
+		/// Drops the words and the puzzle, as deleteclue leaves things once the last word is gone.
+		/// </summary>
+		private void clearitems()
+		{
+			// The view goes back to the puzzle while the old puzzle is still there, so its answers
+			// button is named again before the puzzle is dropped.
+			radpuzzle.Checked = true;
+			words = new cluecombo[0];
+			lstboxWords.Items.Clear();
+			listView1.Items.Clear();
+			w = null;
+			c = null;
+			picBox1.Image = null;
+			picBox1.Visible = false;
+			butUpdate.Enabled = false;
+			butUpdate2.Enabled = false;
+			radanswer.Enabled = false;
+			zoomlevel = 10;
+			lblzoom.Text = "100%";
+		}
+
+		/// <summary>
+		/// Asks for the type of puzzle and selects its tab; the tab's handlers change the mode.
+		/// </summary>
+		private void promptnew()
+		{
+			if(MessageBox.Show("Would you like to make a crossword?  Choose No to make a word search.","New Puzzle",MessageBoxButtons.YesNo)== DialogResult.Yes)
+				tabCrossword.SelectedIndex = 0;
+			else
+				tabCrossword.SelectedIndex = 1;
+		}
+
+		private void mnuNew_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				if(words.Length == 0 || MessageBox.Show("All unsaved work will be lost.  Continue?","New Puzzle",MessageBoxButtons.YesNo)== DialogResult.Yes)
+				{
+					clearitems();
+					promptnew();
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void mnuSaveWS_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				if(saveFileDialog1.ShowDialog()== DialogResult.OK)
+				{
+					writepuzzle(saveFileDialog1.FileName);
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an error saving the puzzle.\n" + exp.Message,"Error Saving");
+			}
+		}
+
+		private void mnuOpen_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				if(openFileDialog1.ShowDialog()== DialogResult.OK)
+				{
+					readpuzzle(openFileDialog1.FileName);
+				}
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an error opening the puzzle.\n" + exp.Message,"Error Opening");
+			}
+		}
+
+		/// <summary>
+		/// A puzzle file is plain text: the puzzle type as wsORc holds it, then a line for each
+		/// entry with the word, a tab and the clue.
+		/// </summary>
+		public void writepuzzle(string file)
+		{
+			using(System.IO.StreamWriter sw = new System.IO.StreamWriter(file))
+			{
+				sw.WriteLine(wsORc);
+				foreach(cluecombo entry in words)
+				{
+					sw.WriteLine(entry.word + "\t" + entry.clue);
+				}
+			}
+		}
+
+		public void readpuzzle(string file)
+		{
+			string[] lines = System.IO.File.ReadAllLines(file);
+			if(lines.Length == 0 || (lines[0] != "Crossword" && lines[0] != "Word Search"))
+			{
+				MessageBox.Show("The file does not hold a crossword or a word search.","Wrong File");
+				return;
+			}
+			if(lines[0] == "Crossword")
+				tabCrossword.SelectedIndex = 0;
+			else
+				tabCrossword.SelectedIndex = 1;
+			// When the user keeps the other type of puzzle, the tab and its words stay.
+			if(wsORc != lines[0])
+				return;
+			clearitems();
+			for(int i=1;i<lines.Length;i++)
+			{
+				string[] entry = lines[i].Split('\t');
+				if(wsORc == "Crossword")
+					addclue2(entry[0], entry[1]);
+				else
+					addclue(entry[0], entry[1]);
+			}
+		}
+
+		private void tsZoomin_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				zoom(1);
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		private void tsZoomout_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				zoom(-1);
+			}
+			catch(Exception exp)
+			{
+				MessageBox.Show("There was an internal error.\n" + exp.Message,"Internal Error");
+			}
+		}
+
+		/// <summary>
+		/// Moves zoomlevel by step, between 1 and 30 (10 is 100%), and sizes picBox1 to the image
+		/// at that zoom.
+		/// </summary>
+		private void zoom(int step)
+		{
+			if(picBox1.Image != null && zoomlevel + step >= 1 && zoomlevel + step <= 30)
+			{
+				zoomlevel += step;
+				picBox1.Width = picBox1.Image.Width * zoomlevel / 10;
+				picBox1.Height = picBox1.Image.Height * zoomlevel / 10;
+				lblzoom.Text = zoomlevel * 10 + "%";
+			}
+		}
+
+		/// <summary>
+		/// The key under HKEY_LOCAL_MACHINE that checklicense reads.
+		/// </summary>
+		public const string licensekey = "SOFTWARE\\CrosswordPublisher";
+
+		/// <summary>
+		/// Stores a name and key as DATA3 and DATA4, where checklicense validates them at start.
+		/// </summary>
+		public static void storelicense(string name, string key)
+		{
+			RegistryKey reg = Registry.LocalMachine.CreateSubKey(licensekey);
+			reg.SetValue("DATA3", name);
+			reg.SetValue("DATA4", key);
+			reg.Close();
 		}
 
 	}
