@@ -1001,6 +1001,10 @@ namespace WindowsApplication1
 		/// </summary>
 		private void promptnew()
 		{
+			// When the trial dialog's Exit has closed the form during Form1_Load, nothing is
+			// asked: a message box then would keep the program from ending.
+			if(this.IsDisposed)
+				return;
 			if(MessageBox.Show("Would you like to make a crossword?  Choose No to make a word search.","New Puzzle",MessageBoxButtons.YesNo)== DialogResult.Yes)
 				tabCrossword.SelectedIndex = 0;
 			else

@@ -55,6 +55,7 @@ namespace WindowsApplication1
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
+			this.StartPosition = FormStartPosition.CenterParent;
 			this.Text = "Register";
 			this.ResumeLayout(false);
 		}

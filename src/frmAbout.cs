@@ -48,6 +48,7 @@ namespace WindowsApplication1
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
+			this.StartPosition = FormStartPosition.CenterParent;
 			this.Text = "About";
 			this.ResumeLayout(false);
 		}
