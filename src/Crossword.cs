@@ -9,13 +9,32 @@ namespace WindowsApplication1
 	/// </summary>
 	public class Crossword
 	{
-		public int gridsize, puzzbord, crossbord, rows, cols;
-		public bool wordsbelow, answerkey, AutoSize, puzzleok;
-		public Color GridBack, GridBorder, cwdAnsColor, cwdNumberColor, cwdAnsHedColor, keycolor, backcolor, headcolor;
-		public Font cwdAns, cwdNumber, cwdAnsHed, Keyfont, headerfont;
+		public int gridsize;
+		public int puzzbord;
+		public int crossbord;
+		public int rows;
+		public int cols;
+		public bool wordsbelow;
+		public bool answerkey;
+		public bool AutoSize;
+		public bool puzzleok;
+		public Color GridBack;
+		public Color GridBorder;
+		public Color cwdAnsColor;
+		public Color cwdNumberColor;
+		public Color cwdAnsHedColor;
+		public Color keycolor;
+		public Color backcolor;
+		public Color headcolor;
+		public Font cwdAns;
+		public Font cwdNumber;
+		public Font cwdAnsHed;
+		public Font Keyfont;
+		public Font headerfont;
 		public string header;
 		public char[,] grid;
-		public wordposition[] across, down;
+		public wordposition[] across;
+		public wordposition[] down;
 
 		public Crossword(cluecombo[] words, int rows, int cols)
 		{
