@@ -852,13 +852,10 @@ namespace WindowsApplication1
 			{
 				// A word is rejected only if it is longer than both dimensions, because it may
 				// still fit along the longer side.
-				if(txtword.Text.Length>this.maxrows)
+				if(txtword.Text.Length>this.maxrows && txtword.Text.Length>this.maxcols)
 				{
-					if(txtword.Text.Length>this.maxcols)
-					{
-						MessageBox.Show("The word you entered is too long.  Either shorten the word, or increase the size of the puzzle.","Word Too Long");
-						this.txtword.Text = null;
-					}
+					MessageBox.Show("The word you entered is too long.  Either shorten the word, or increase the size of the puzzle.","Word Too Long");
+					this.txtword.Text = null;
 				}
 				else
 				{

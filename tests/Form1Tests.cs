@@ -71,6 +71,12 @@ public class Form1Tests
 		get<TextBox>(f, "txtword").Text = "elevenchars";
 		click(f, "butadd_Click");
 		Assert.Single(get<cluecombo[]>(f, "words"));
+
+		// Longer than the rows but not the columns: it fits across, so it is added.
+		get<NumericUpDown>(f, "numRows").Value = 10;
+		get<TextBox>(f, "txtword").Text = "elevenchars";
+		click(f, "butadd_Click");
+		Assert.Equal(2, get<cluecombo[]>(f, "words").Length);
 	}
 
 	[Fact]
