@@ -151,7 +151,7 @@ namespace WindowsApplication1
 			this.puzzleToolStripMenuItem.Text = "&Puzzle";
 			this.puzzleToolStripMenuItem.Click += new EventHandler(this.puzzleToolStripMenuItem_Click);
 			this.answerKeyToolStripMenuItem.Text = "&Answer Key";
-			this.answerKeyToolStripMenuItem.Click += new EventHandler(this.answerKeyToolStripMenuItem_Click_1);
+			this.answerKeyToolStripMenuItem.Click += new EventHandler(this.answerKeyToolStripMenuItem_Click);
 			this.helpToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {this.helpToolStripMenuItem1, this.mnuReg, this.aboutToolStripMenuItem});
 			this.helpToolStripMenuItem.Text = "&Help";
 			this.helpToolStripMenuItem1.Text = "&Help";
@@ -218,7 +218,7 @@ namespace WindowsApplication1
 			this.listView1.Location = new Point(8, 98);
 			this.listView1.Size = new Size(292, 320);
 			this.listView1.View = View.Details;
-			this.listView1.KeyDown += new KeyEventHandler(this.listView1_KeyPress);
+			this.listView1.KeyDown += new KeyEventHandler(this.listView1_KeyDown);
 			this.listView1.SelectedIndexChanged += new EventHandler(this.listView1_SelectedIndexChanged);
 			this.colWord.Text = "Word";
 			this.colWord.Width = 100;
@@ -232,11 +232,11 @@ namespace WindowsApplication1
 			this.butUpdate2.Location = new Point(88, 428);
 			this.butUpdate2.Size = new Size(110, 24);
 			this.butUpdate2.Text = "Show Answers";
-			this.butUpdate2.Click += new EventHandler(this.button10_Click);
+			this.butUpdate2.Click += new EventHandler(this.butUpdate2_Click);
 			this.button9.Location = new Point(215, 428);
 			this.button9.Size = new Size(85, 24);
 			this.button9.Text = "Header>>";
-			this.button9.Click += new EventHandler(this.button9_Click_2);
+			this.button9.Click += new EventHandler(this.button9_Click);
 			// 
 			// tabWordSearch
 			// 
@@ -253,7 +253,7 @@ namespace WindowsApplication1
 			this.butadd.Click += new EventHandler(this.butadd_Click);
 			this.lstboxWords.Location = new Point(8, 40);
 			this.lstboxWords.Size = new Size(292, 380);
-			this.lstboxWords.KeyDown += new KeyEventHandler(this.lstboxWords_KeyPress);
+			this.lstboxWords.KeyDown += new KeyEventHandler(this.lstboxWords_KeyDown);
 			this.button2.Location = new Point(8, 428);
 			this.button2.Size = new Size(75, 24);
 			this.button2.Text = "Create";
@@ -266,7 +266,7 @@ namespace WindowsApplication1
 			this.button6.Location = new Point(215, 428);
 			this.button6.Size = new Size(85, 24);
 			this.button6.Text = "Header>>";
-			this.button6.Click += new EventHandler(this.button6_Click_1);
+			this.button6.Click += new EventHandler(this.button6_Click);
 			this.chkboxanswers.Text = "Answers";
 			// 
 			// tabOptions
@@ -299,7 +299,7 @@ namespace WindowsApplication1
 			this.numGridSize.Maximum = 60;
 			this.numGridSize.Value = 25;
 			this.numGridSize.Size = new Size(60, 20);
-			this.numGridSize.ValueChanged += new EventHandler(this.numericUpDown2_ValueChanged);
+			this.numGridSize.ValueChanged += new EventHandler(this.numGridSize_ValueChanged);
 			this.label4.Location = new Point(8, 96);
 			this.label4.Size = new Size(120, 20);
 			this.label4.Text = "Background:";
@@ -413,11 +413,11 @@ namespace WindowsApplication1
 			this.butFontCrossAns.Location = new Point(8, 296);
 			this.butFontCrossAns.Size = new Size(140, 24);
 			this.butFontCrossAns.Text = "Answer Font...";
-			this.butFontCrossAns.Click += new EventHandler(this.button10_Click_1);
+			this.butFontCrossAns.Click += new EventHandler(this.butFontCrossAns_Click);
 			this.butFontCrossNum.Location = new Point(155, 296);
 			this.butFontCrossNum.Size = new Size(140, 24);
 			this.butFontCrossNum.Text = "Number Font...";
-			this.butFontCrossNum.Click += new EventHandler(this.butFontCrossAns_Click);
+			this.butFontCrossNum.Click += new EventHandler(this.butFontCrossNum_Click);
 			// 
 			// panel1
 			// 
@@ -452,7 +452,7 @@ namespace WindowsApplication1
 			this.butMoreText.Location = new Point(284, 106);
 			this.butMoreText.Size = new Size(38, 24);
 			this.butMoreText.Text = "<<";
-			this.butMoreText.Click += new EventHandler(this.button9_Click);
+			this.butMoreText.Click += new EventHandler(this.butMoreText_Click);
 			// 
 			// radpuzzle
 			// 

@@ -74,7 +74,7 @@ namespace WindowsApplication1
 						{
 							if(butUpdate2.Text == "No Answers")
 							{
-								this.button10_Click(sender, e);
+								this.butUpdate2_Click(sender, e);
 							}
 							if(prtDialog.ShowDialog()== DialogResult.OK)
 							{
@@ -212,7 +212,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void button6_Click_1(object sender, System.EventArgs e)
+		private void button6_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -233,7 +233,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void button9_Click_2(object sender, System.EventArgs e)
+		private void button9_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -353,7 +353,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void button10_Click_1(object sender, System.EventArgs e)
+		private void butFontCrossAns_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -388,7 +388,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void butFontCrossAns_Click(object sender, System.EventArgs e)
+		private void butFontCrossNum_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -611,7 +611,7 @@ namespace WindowsApplication1
 							butUpdate_Click(sender,e);
 							break;
 						case "Crossword":
-							button10_Click(sender,e);
+							butUpdate2_Click(sender,e);
 							break;
 					}
 				}
@@ -634,7 +634,7 @@ namespace WindowsApplication1
 							butUpdate_Click(sender,e);
 							break;
 						case "Crossword":
-							button10_Click(sender,e);
+							butUpdate2_Click(sender,e);
 							break;
 					}
 				}
@@ -652,7 +652,7 @@ namespace WindowsApplication1
 			radpuzzle.Checked = true;
 		}
 
-		private void answerKeyToolStripMenuItem_Click_1(object sender, System.EventArgs e)
+		private void answerKeyToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			radanswer.Checked = true;
 		}
@@ -853,7 +853,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void button10_Click(object sender, System.EventArgs e)
+		private void butUpdate2_Click(object sender, System.EventArgs e)
 		{
 			try
 			{

@@ -968,7 +968,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void numericUpDown2_ValueChanged(object sender, System.EventArgs e)
+		private void numGridSize_ValueChanged(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -1015,7 +1015,7 @@ namespace WindowsApplication1
 
 		}
 
-		private void button9_Click(object sender, System.EventArgs e)
+		private void butMoreText_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -1037,7 +1037,7 @@ namespace WindowsApplication1
 
 		}
 
-		private void lstboxWords_KeyPress(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void lstboxWords_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			try
 			{
@@ -1055,7 +1055,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void listView1_KeyPress(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void listView1_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			try
 			{
