@@ -7,18 +7,18 @@ namespace WindowsApplication1
 	public partial class Form1 : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// The handlers are kept in d rather than in a compiler-generated field, so adding and
-		/// removing subscribers only changes that delegate.
+		/// The handlers are kept in selecting rather than in a compiler-generated field, so adding
+		/// and removing subscribers only changes that delegate.
 		/// </summary>
 		public event TabControlCancelEventHandler Selecting
 		{
 			add
 			{
-				d += value;
+				selecting += value;
 			}
 			remove
 			{
-				d -= value;
+				selecting -= value;
 			}
 		}
 

@@ -67,8 +67,8 @@ namespace WindowsApplication1
 		public string m_lkey;
 
 		private int starty = 0;
-		public System.Drawing.Printing.PageSettings p2 = new System.Drawing.Printing.PageSettings();
-		private System.Windows.Forms.TabControlCancelEventHandler d;
+		public System.Drawing.Printing.PageSettings pagesettings = new System.Drawing.Printing.PageSettings();
+		private System.Windows.Forms.TabControlCancelEventHandler selecting;
 		private System.Windows.Forms.TextBox txtword;
 		private System.Windows.Forms.Button butadd;
 		private System.Windows.Forms.Button button2;
@@ -332,14 +332,14 @@ namespace WindowsApplication1
 
 				// PaperSize is given in hundredths of an inch: 850 x 1100 is 8.5 x 11 inches. The
 				// 50 margins below are half an inch.
-				p2.PaperSize = new System.Drawing.Printing.PaperSize("Letter", 850, 1100);
+				pagesettings.PaperSize = new System.Drawing.Printing.PaperSize("Letter", 850, 1100);
 
 				picBox1.Visible = false;
 				chkAutoSize.Checked = true;
-				p2.Margins.Right = 50;
-				p2.Margins.Left = 50;
-				p2.Margins.Top = 50;
-				p2.Margins.Bottom = 50;
+				pagesettings.Margins.Right = 50;
+				pagesettings.Margins.Left = 50;
+				pagesettings.Margins.Top = 50;
+				pagesettings.Margins.Bottom = 50;
 				promptnew();
 			}
 			catch(Exception ex)
@@ -924,7 +924,7 @@ namespace WindowsApplication1
 					w.keyindent = this.spaceTI;
 					w.Tbalign = this.Tbalign;
 					w.borderon = this.borderon;
-					w.p2 = this.p2;
+					w.pagesettings = this.pagesettings;
 					w.puzzbord = this.puzzbord;
 					// puzzleok reports whether the wordsearch constructor placed every word.
 					// Drawing happens only in that case.

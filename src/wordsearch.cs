@@ -42,7 +42,7 @@ namespace WindowsApplication1
 		public int tablekeyspacing;
 		public int keyindent;
 		public int puzzbord;
-		public PageSettings p2;
+		public PageSettings pagesettings;
 		public bool puzzleok;
 		public wordposition[] wordlist;
 		public char[,] grid;
@@ -135,7 +135,7 @@ namespace WindowsApplication1
 
 		public Bitmap draw()
 		{
-			int width = p2.PaperSize.Width - p2.Margins.Left - p2.Margins.Right;
+			int width = pagesettings.PaperSize.Width - pagesettings.Margins.Left - pagesettings.Margins.Right;
 			int bord = 0;
 			if(borderon)
 			{
