@@ -710,17 +710,12 @@ namespace WindowsApplication1
 
 		public void deleteclue(int index)
 		{
-			int i, i2 = 0; ;
+			int i, i2 = 0;
 			try
 			{
 				// With an empty words array this line throws, because the length would be -1. The
 				// index must be valid for both words and the list control.
 				cluecombo[] tempwords = new cluecombo[this.words.Length-1];
-		
-				if(tempwords.Length>0)
-					tempwords = (cluecombo[])ResizeArray(tempwords,tempwords.Length);
-				else
-					tempwords = (cluecombo[])ResizeArray(tempwords,0);
 		
 				// The entry at index is skipped, and the remaining entries keep their order.
 				for(i=0;i<words.Length;i++)
@@ -758,15 +753,10 @@ namespace WindowsApplication1
 
 		public void deleteclue2(int index)
 		{
-			int i, i2 = 0; ;
+			int i, i2 = 0;
 			try
 			{
 				cluecombo[] tempwords = new cluecombo[this.words.Length-1];
-		
-				if(tempwords.Length>0)
-					tempwords = (cluecombo[])ResizeArray(tempwords,tempwords.Length);
-				else
-					tempwords = (cluecombo[])ResizeArray(tempwords,0);
 		
 				for(i=0;i<words.Length;i++)
 				{
@@ -781,7 +771,6 @@ namespace WindowsApplication1
 					tempwords.CopyTo(words,0);
 				
 				listView1.Items.RemoveAt(index);
-				radpuzzle.Checked = true;
 				radpuzzle.Checked = true;
 				picBox1.Image = null;
 				picBox1.Visible = false;
@@ -805,7 +794,7 @@ namespace WindowsApplication1
         /// </summary>
         public int findword(string word, string clue)
 		{
-			int i =0, x = 0, i2=0;
+			int i =0, x = 0;
 			try
 			{
 				// This line throws on an empty list, so findword reports an internal error and
