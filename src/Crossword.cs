@@ -16,7 +16,7 @@ namespace WindowsApplication1
 		public int cols;
 		public bool wordsbelow;
 		public bool answerkey;
-		public bool AutoSize;
+		public bool autosize;
 		public bool puzzleok;
 		public Color GridBack;
 		public Color GridBorder;
@@ -191,7 +191,7 @@ namespace WindowsApplication1
 		public Bitmap draw()
 		{
 			int r, c, i, r0 = 0, c0 = 0, r1 = rows - 1, c1 = cols - 1, mg = 10;
-			if(AutoSize)
+			if(autosize)
 			{
 				// cut the grid to the rows and columns that hold letters
 				r0 = rows;

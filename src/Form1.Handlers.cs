@@ -716,15 +716,15 @@ namespace WindowsApplication1
 		{
 			try
 			{
-				// The Indeterminate state is left unhandled, so in that state AutoSize stays as it
+				// The Indeterminate state is left unhandled, so in that state autosize stays as it
 				// was.
 				switch(chkAutoSize.CheckState)
 				{
 					case CheckState.Checked:
-						AutoSize = true;
+						autosize = true;
 						break;
 					case CheckState.Unchecked:
-						AutoSize = false;
+						autosize = false;
 						break;
 				}
 			}
@@ -811,7 +811,7 @@ namespace WindowsApplication1
 					c.header = this.header;
 					c.headerfont = this.headerfont;
 					c.headcolor = this.headcolor;
-					c.AutoSize = this.AutoSize;
+					c.autosize = this.autosize;
 					if(c.puzzleok == true)
 					{
 						Bitmap t = c.draw();

@@ -44,7 +44,7 @@ namespace WindowsApplication1
 		public int spaceTK;
 		public int spaceTI;
 		public string wsORc = "Crossword";
-		public bool AutoSize = true;
+		public bool autosize = true;
 		public string Tbalign;
 		public int zoomlevel;
 		public bool borderon;
