@@ -476,9 +476,8 @@ namespace WindowsApplication1
 						}
 					} 
 				}
-				// itsok is set somewhere outside this method, presumably by the registration
-				// dialog. When it is true, that result is kept and not overwritten with what was
-				// read from the registry.
+				// itsok is set by the registration dialog when it accepts a key. When it is true,
+				// that result is kept and not overwritten with what was read from the registry.
 				if(itsok ==false)
 				{
 					m_ltype = testing;
