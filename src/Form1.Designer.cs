@@ -15,7 +15,7 @@ namespace WindowsApplication1
 		{
 			this.components = new System.ComponentModel.Container();
 			this.menuStrip1 = new MenuStrip();
-			this.fToolStripMenuItem = new ToolStripMenuItem();
+			this.fileToolStripMenuItem = new ToolStripMenuItem();
 			this.mnuNew = new ToolStripMenuItem();
 			this.mnuOpen = new ToolStripMenuItem();
 			this.mnuSaveWS = new ToolStripMenuItem();
@@ -23,7 +23,7 @@ namespace WindowsApplication1
 			this.mnuPrtPrev = new ToolStripMenuItem();
 			this.editToolStripMenuItem = new ToolStripMenuItem();
 			this.mnuClipboard = new ToolStripMenuItem();
-			this.viewToolStripMenuItem1 = new ToolStripMenuItem();
+			this.viewToolStripMenuItem = new ToolStripMenuItem();
 			this.puzzleToolStripMenuItem = new ToolStripMenuItem();
 			this.answerKeyToolStripMenuItem = new ToolStripMenuItem();
 			this.helpToolStripMenuItem = new ToolStripMenuItem();
@@ -129,9 +129,9 @@ namespace WindowsApplication1
 			// 
 			// menuStrip1
 			// 
-			this.menuStrip1.Items.AddRange(new ToolStripItem[] {this.fToolStripMenuItem, this.editToolStripMenuItem, this.viewToolStripMenuItem1, this.helpToolStripMenuItem});
-			this.fToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {this.mnuNew, this.mnuOpen, this.mnuSaveWS, this.mnuPrtPuzz, this.mnuPrtPrev});
-			this.fToolStripMenuItem.Text = "&File";
+			this.menuStrip1.Items.AddRange(new ToolStripItem[] {this.fileToolStripMenuItem, this.editToolStripMenuItem, this.viewToolStripMenuItem, this.helpToolStripMenuItem});
+			this.fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {this.mnuNew, this.mnuOpen, this.mnuSaveWS, this.mnuPrtPuzz, this.mnuPrtPrev});
+			this.fileToolStripMenuItem.Text = "&File";
 			this.mnuNew.Text = "&New";
 			this.mnuNew.Click += new EventHandler(this.mnuNew_Click);
 			this.mnuOpen.Text = "&Open...";
@@ -146,8 +146,8 @@ namespace WindowsApplication1
 			this.editToolStripMenuItem.Text = "&Edit";
 			this.mnuClipboard.Text = "&Copy";
 			this.mnuClipboard.Click += new EventHandler(this.mnuClipboard_Click);
-			this.viewToolStripMenuItem1.DropDownItems.AddRange(new ToolStripItem[] {this.puzzleToolStripMenuItem, this.answerKeyToolStripMenuItem});
-			this.viewToolStripMenuItem1.Text = "&View";
+			this.viewToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {this.puzzleToolStripMenuItem, this.answerKeyToolStripMenuItem});
+			this.viewToolStripMenuItem.Text = "&View";
 			this.puzzleToolStripMenuItem.Text = "&Puzzle";
 			this.puzzleToolStripMenuItem.Click += new EventHandler(this.puzzleToolStripMenuItem_Click);
 			this.answerKeyToolStripMenuItem.Text = "&Answer Key";

@@ -158,7 +158,7 @@ namespace WindowsApplication1
 		private System.Windows.Forms.Splitter splitter1;
 		private System.Windows.Forms.Splitter splitter2;
 		private System.Windows.Forms.MenuStrip menuStrip1;
-		private System.Windows.Forms.ToolStripMenuItem fToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem mnuNew;
 		private System.Windows.Forms.ToolStripMenuItem mnuOpen;
 		private System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
@@ -215,7 +215,7 @@ namespace WindowsApplication1
 		private System.Windows.Forms.NumericUpDown numpuzzbord;
 		private System.Windows.Forms.ToolStripMenuItem mnuPrtPrev;
 		private System.Windows.Forms.PrintPreviewDialog printPreviewDialog1;
-		private System.Windows.Forms.ToolStripMenuItem viewToolStripMenuItem1;
+		private System.Windows.Forms.ToolStripMenuItem viewToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem puzzleToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem answerKeyToolStripMenuItem;
 		private System.Windows.Forms.RadioButton radpuzzle;
